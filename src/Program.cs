@@ -45,7 +45,7 @@ class Program
     {
         for(int i = 0; i < array.Length; i++)
         {
-            Console.Write($"0x{array[i]:X2}{(", ")}");
+            Console.Write($"0x{array[i]:X2}, ");
         }
         Console.WriteLine();
     }
